@@ -5,7 +5,7 @@ public class BallControllHard : MonoBehaviour
     public static BallControllHard instance;
     public float flag3;
 
-    private void Start()
+    void Start()
     {
         instance = this;
     }

@@ -5,7 +5,7 @@ public class BallControllNormal : MonoBehaviour
     public static BallControllNormal instance;
     public float flag2;
 
-    private void Start()
+    void Start()
     {
         instance = this;
     }

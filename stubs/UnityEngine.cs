@@ -1,4 +1,4 @@
-// A stand-in for the Unity engine: what src/ calls, in a plain scene with no renderer or physics.
+// A stand-in for the Unity engine.
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
@@ -18,14 +18,10 @@ public class Object
 
     public static GameObject Instantiate(GameObject original, Vector3 position, Quaternion rotation)
     {
-        var copy = new GameObject { tag = original.tag };
-        copy.transform.position = position;
+        var copy = new GameObject { tag = original.tag, transform = { position = position } };
         foreach (var c in original.components)
-        {
-            var k = (Component)c.MemberwiseClone();
-            k.gameObject = copy;
-            copy.components.Add(k);
-        }
+            copy.components.Add((Component)c.MemberwiseClone());
+        copy.components.ForEach(c => c.gameObject = copy);
         Scene.objects.Add(copy);
         copy.SendMessage("Start");
         return copy;
@@ -74,7 +70,7 @@ public class Transform
 
 public struct Vector3
 {
-    public float x, y, z;
+    public float x, y;
 }
 
 public struct Quaternion
@@ -98,7 +94,7 @@ public static class Time
 
 public static class Random
 {
-    public static float Range(float min, float max) => min + (float)System.Random.Shared.NextDouble() * (max - min);
+    public static float Range(float min, float max) => min + System.Random.Shared.NextSingle() * (max - min);
 }
 
 public static class Scene
@@ -116,8 +112,7 @@ public static class Scene
             if (r.at <= Time.time)
             {
                 routines.Remove(r);
-                if (objects.Contains(r.owner.gameObject))
-                    r.owner.StartCoroutine(r.routine);
+                r.owner.StartCoroutine(r.routine);
             }
     }
 }
