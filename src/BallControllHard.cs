@@ -3,7 +3,7 @@ using UnityEngine;
 public class BallControllHard : MonoBehaviour
 {
     public static BallControllHard instance;
-    public float flag3;
+    public float hit;
 
     void Start()
     {
@@ -12,6 +12,6 @@ public class BallControllHard : MonoBehaviour
 
     private void OnTriggerEnter2D(Collider2D target)
     {
-        flag3 = 1f;
+        hit = 1f;
     }
 }

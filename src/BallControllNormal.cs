@@ -3,7 +3,7 @@ using UnityEngine;
 public class BallControllNormal : MonoBehaviour
 {
     public static BallControllNormal instance;
-    public float flag2;
+    public float hit;
 
     void Start()
     {
@@ -12,6 +12,6 @@ public class BallControllNormal : MonoBehaviour
 
     private void OnTriggerEnter2D(Collider2D target)
     {
-        flag2 = 1f;
+        hit = 1f;
     }
 }

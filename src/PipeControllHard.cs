@@ -10,7 +10,7 @@ public class PipeControllHard : MonoBehaviour
 
     void Update()
     {
-        if (BallControllHard.instance != null && BallControllHard.instance.flag3 == 1f)
+        if (BallControllHard.instance != null && BallControllHard.instance.hit == 1f)
         {
             // Removes only this script, so the pipe freezes in place; removal waits until frame
             // end, so it moves once more.

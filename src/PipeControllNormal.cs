@@ -10,7 +10,7 @@ public class PipeControllNormal : MonoBehaviour
 
     void Update()
     {
-        if (BallControllNormal.instance != null && BallControllNormal.instance.flag2 == 1f)
+        if (BallControllNormal.instance != null && BallControllNormal.instance.hit == 1f)
         {
             // Only this script is removed, leaving the pipe frozen where it is; it still moves
             // once this frame.
